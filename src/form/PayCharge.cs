@@ -149,7 +149,7 @@ namespace altatia.form
                 this.d_showChargeRecord.Hide();
                 this.d_changerecord_grid.Show();
                 this.d_changerecord_grid.Columns["pay_amount"].DefaultCellStyle.Format = "0.00";
-                this.d_changerecord_grid.Columns["actual_amount"].DefaultCellStyle.Format = "0.00";
+                this.d_changerecord_grid.Columns["Actual_amount"].DefaultCellStyle.Format = "0.00";
                 this.d_changerecord_grid.Columns["need_pay"].DefaultCellStyle.Format = "0.00";
                 this.d_changerecord_grid.Columns["charge_val"].DefaultCellStyle.Format = "0.00";
 
@@ -275,12 +275,14 @@ namespace altatia.form
                 {
                     // CancelEdit restores the cell's previous value before the message is shown.
                     this.d_changerecord_grid.CancelEdit();
+                    e.Cancel = true;
                     MessageBox.Show("优惠金额不得大于应收金额","提示");
                     return;
                 }
             }
             catch (Exception ex) {
                 this.d_changerecord_grid.CancelEdit();
+                e.Cancel = true;
                 MessageBox.Show("输入错误!请检查输入参数","提示"); 
             }
         }

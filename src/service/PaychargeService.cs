@@ -75,6 +75,7 @@ namespace altatia.service
             double charge_val = 0;
             double liquidated_damages = 0;
             double pay_amount = 0;
+            double preferential_amount = 0;
             if (ds.Tables[0].Rows.Count > 0)
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
@@ -93,7 +94,9 @@ namespace altatia.service
                         charge_val = Double.Parse(dr["charge_val"].ToString());
                         temp.Charge_val += charge_val;
                         allTotal.Charge_val += charge_val;
-                        allTotal.Preferential_amount += Double.Parse(dr["preferential_amount"].ToString());
+                        preferential_amount = Double.Parse(dr["preferential_amount"].ToString());
+                        temp.Preferential_amount += preferential_amount;
+                        allTotal.Preferential_amount += preferential_amount;
                     }
                     else
                     {
@@ -210,9 +213,9 @@ namespace altatia.service
                     if (temp.Preferential_amount != 0)
                     {
                         item.Preferential_amount = temp.Preferential_amount;
-                        item.Pay_amount = item.Charge_val - item.Preferential_amount;
                         temp.Preferential_amount = 0;
                     }
+                    item.Pay_amount = item.Charge_val - item.Preferential_amount;
 
                 }
                 else
