@@ -41,7 +41,7 @@ namespace altatia.service
 
             foreach (var item in monthList)
             {
-                desc.Append(item + ",");
+                desc.Append(item.ToString("00") + ",");
             }
 
             switch (desc.ToString())
