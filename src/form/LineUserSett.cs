@@ -33,7 +33,7 @@ namespace altatia.form
                 config.update("c_username", t_username.Text.Trim());
                 config.update("c_line_pass", t_password.Text.Trim());
                 MessageBox.Show("设置成功!", "提示");
-                this.Hide();
+                this.Close();
             }
         }
 

@@ -32,7 +32,7 @@ namespace altatia.form
             {
                 config.update("c_password", t_newpass.Text.Trim());
                 MessageBox.Show("密码修改成功!", "提示");
-                this.Hide();
+                this.Close();
             }
         }
     }

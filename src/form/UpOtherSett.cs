@@ -26,7 +26,7 @@ namespace altatia.form
                 config.update("charge_title", t_title.Text.Trim());
                 config.update("remark", t_remark.Text.Trim());
                 MessageBox.Show("设置成功!", "提示");
-                this.Hide();
+                this.Close();
             }
         }
 

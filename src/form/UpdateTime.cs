@@ -22,7 +22,7 @@ namespace altatia.form
             config.update("sync_start_time", t_start.Value.ToString(TIME_FORMAT, CultureInfo.InvariantCulture));
             config.update("sync_end_time", t_end.Value.ToString(TIME_FORMAT, CultureInfo.InvariantCulture));
             MessageBox.Show("设置成功!", "提示");
-            this.Hide();
+            this.Close();
         }
 
         private void UpdateTime_Load(object sender, EventArgs e)
