@@ -40,8 +40,12 @@ namespace altatia.tests
                 confirm.Text = "abc123";
                 Assert.Equal("密码修改成功!", save(dialog));
                 Assert.Equal("abc123", config.get("c_password"));
-
+            }
+            using (UPPass dialog = new UPPass())
+            {
                 dialog.Show();
+                TestData.Find<TextBox>(dialog, "t_newpass").Text = "x";
+                TestData.Find<TextBox>(dialog, "t_confirm").Text = "x";
                 Assert.Equal("原密码错误", save(dialog));
             }
         }
