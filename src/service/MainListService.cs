@@ -47,32 +47,22 @@ namespace altatia.service
         private string buildWhere(string projectId, string buildingId, string unitName, string state, string month, Dictionary<string, object> parameters)
         {
             string where = " WHERE 1=1";
-            if (!string.IsNullOrWhiteSpace(projectId))
-            {
-                where += " AND project_id=@projectId";
-                parameters.Add("@projectId", projectId.Trim());
-            }
-            if (!string.IsNullOrWhiteSpace(buildingId))
-            {
-                where += " AND building_id=@buildingId";
-                parameters.Add("@buildingId", buildingId.Trim());
-            }
-            if (!string.IsNullOrWhiteSpace(unitName))
-            {
-                where += " AND unit_name LIKE '%' || @unitName || '%'";
-                parameters.Add("@unitName", unitName.Trim());
-            }
-            if (!string.IsNullOrWhiteSpace(state))
-            {
-                where += " AND status=@state";
-                parameters.Add("@state", state.Trim());
-            }
-            if (!string.IsNullOrWhiteSpace(month))
-            {
-                where += " AND charge_month=@month";
-                parameters.Add("@month", month.Trim());
-            }
+            where += filter("project_id=@projectId", "@projectId", projectId, parameters);
+            where += filter("building_id=@buildingId", "@buildingId", buildingId, parameters);
+            where += filter("unit_name LIKE '%' || @unitName || '%'", "@unitName", unitName, parameters);
+            where += filter("status=@state", "@state", state, parameters);
+            where += filter("charge_month=@month", "@month", month, parameters);
             return where;
+        }
+
+        private string filter(string condition, string name, string value, Dictionary<string, object> parameters)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return "";
+            }
+            parameters.Add(name, value.Trim());
+            return " AND " + condition;
         }
     }
 }
