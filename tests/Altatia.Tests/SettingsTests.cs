@@ -90,5 +90,30 @@ namespace altatia.tests
                 Assert.Equal("请妥善保管", TestData.Find<TextBox>(dialog, "t_remark").Text);
             }
         }
+
+        [Fact]
+        public void CloudUserRefusesEmptyFieldsAndIsSavedAndShownAgain()
+        {
+            using (LineUserSett dialog = new LineUserSett())
+            {
+                dialog.Show();
+                Assert.Equal("集团编码不能为空", save(dialog));
+                TestData.Find<TextBox>(dialog, "t_groupcode").Text = "G001";
+                Assert.Equal("用户名不能为空", save(dialog));
+                TestData.Find<TextBox>(dialog, "t_username").Text = "cuihu";
+                TestData.Find<TextBox>(dialog, "t_password").Text = "s3cret";
+                Assert.Equal("设置成功!", save(dialog));
+            }
+            Assert.Equal("G001", config.get("c_groupcode"));
+            Assert.Equal("cuihu", config.get("c_username"));
+            Assert.Equal("s3cret", config.get("c_line_pass"));
+            using (LineUserSett dialog = new LineUserSett())
+            {
+                dialog.Show();
+                Assert.Equal("G001", TestData.Find<TextBox>(dialog, "t_groupcode").Text);
+                Assert.Equal("cuihu", TestData.Find<TextBox>(dialog, "t_username").Text);
+                Assert.Equal("s3cret", TestData.Find<TextBox>(dialog, "t_password").Text);
+            }
+        }
     }
 }
