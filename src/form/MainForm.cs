@@ -229,6 +229,8 @@ namespace altatia.form
                     months = months + ",";
                 }
             }
+            // A skipped last row leaves a trailing comma behind.
+            months = months.TrimEnd(',');
             // If no usable row was selected, no dialog opens.
             if (unitId == null)
             {
