@@ -27,6 +27,7 @@ namespace altatia.form
         private string monthsDesc;
         private MainForm mainForm;//主窗体
         private List<ChargeRecord> recordList=null;
+        private bool printing = false;//打印已点击，模板尚未填充
         private Label label1;
         private Label t_unitInfo;
         private Label label3;
@@ -208,7 +209,8 @@ namespace altatia.form
         private void b_print_Click(object sender, EventArgs e)
         {
             // This only navigates to the template. Filling and previewing happen in
-            // w_print_ProgressChanged once loading completes.
+            // w_print_ProgressChanged once loading completes, once for each click.
+            this.printing = true;
             this.w_print.Url = new Uri(Utils.getBasePath() + @"html\print.html");
             Console.WriteLine(this.w_print.Url.ToString());
         }
@@ -290,9 +292,10 @@ namespace altatia.form
         private void w_print_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
             
-            // ProgressChanged can fire many times while a page loads. Only the Complete state is
-            // acted on, so the page script exists when it is invoked.
-            if (((WebBrowser)sender).ReadyState == WebBrowserReadyState.Complete)
+            // ProgressChanged can fire many times while a page loads, also after it is complete.
+            // Only the first Complete state after a print click is acted on, so the page script
+            // exists when it is invoked and the preview opens once.
+            if (this.printing && ((WebBrowser)sender).ReadyState == WebBrowserReadyState.Complete)
             {
                 // The browser starts on an empty address, so a completed blank page must not
                 // trigger printing.
@@ -302,6 +305,7 @@ namespace altatia.form
                 }
                 else
                 {
+                    this.printing = false;
                     object[] param = new object[1];
                     Dictionary<String, Object> data = new Dictionary<String, Object>();
                     data.Add("chargeTitle", this.config.get("charge_title"));
