@@ -38,14 +38,14 @@ namespace altatia.service
         public void downNewVersion()
         {
 
-            web.DownloadFile("http://update.example/sydato.exe", APP_DATA_PATH + "sydato.exe");
+            web.DownloadFile("https://update.example/sydato.exe", APP_DATA_PATH + "sydato.exe");
         }
 
 
 
         public bool checkNewVersion()
         {
-            web.DownloadFile("http://update.example/version.json", APP_DATA_PATH + "version.json");
+            web.DownloadFile("https://update.example/version.json", APP_DATA_PATH + "version.json");
             var str = Utils.ReadTXT(APP_DATA_PATH + "version.json");
             var serverVersion = int.Parse(Utils.ReadTXT(APP_DATA_PATH + "version.json"));
             var currentVersion_str = config.get("currentVersion");

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -72,25 +74,42 @@ namespace altatia.tests
         }
     }
 
-    /// <summary>The update host for the tests: answers on 127.0.0.1 as the default web proxy, by file name.</summary>
+    /// <summary>
+    /// The update host for the tests: answers on 127.0.0.1 as the default web proxy, by file name, only through
+    /// an HTTPS tunnel with the update-server stand-in's certificate, which the tests alone trust.
+    /// </summary>
     static class UpdateHost
     {
         public static string Version = "1";
         public static int Served;
+        private static readonly X509Certificate2 Certificate = new X509Certificate2(Utils.getBasePath() + "update-host.pfx", "");
 
         static UpdateHost()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                    certificate.GetCertHashString() == Certificate.GetCertHashString();
             new Thread(() =>
             {
                 while (true)
                 {
                     using (TcpClient client = listener.AcceptTcpClient())
-                    using (NetworkStream stream = client.GetStream())
+                    using (NetworkStream network = client.GetStream())
                     {
-                        StreamReader reader = new StreamReader(stream);
+                        StreamReader reader = new StreamReader(network);
+                        bool tunnel = reader.ReadLine().StartsWith("CONNECT ");
+                        while (reader.ReadLine() != "") { }
+                        if (!tunnel)
+                        {
+                            continue;
+                        }
+                        byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        network.Write(established, 0, established.Length);
+                        SslStream stream = new SslStream(network);
+                        stream.AuthenticateAsServer(Certificate);
+                        reader = new StreamReader(stream);
                         string path = reader.ReadLine().Split(' ')[1];
                         while (reader.ReadLine() != "") { }
                         byte[] body = Encoding.ASCII.GetBytes(path.EndsWith("/version.json") ? Version : "installer");
