@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using altatia.service;
@@ -40,10 +41,18 @@ namespace altatia.form
         }
         private void aotuUpdate()
         {
-            if (update.checkNewVersion())
+            try
             {
-                update.downNewVersion();
-                MessageBox.Show("发现新的版本，已经将升级包下载好,您可以通过点击菜单的系统升级进行升级", "提示");
+                if (update.checkNewVersion())
+                {
+                    update.downNewVersion();
+                    MessageBox.Show("发现新的版本，已经将升级包下载好,您可以通过点击菜单的系统升级进行升级", "提示");
+                }
+            }
+            catch (WebException)
+            {
+                // The update host cannot be reached: the program goes on without the check, which
+                // would otherwise end it from this thread.
             }
         }
         //升级

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using altatia.dao;
 using altatia.service;
@@ -35,6 +36,18 @@ namespace altatia.tests
             finally
             {
                 UpdateHost.Version = "1";
+            }
+        }
+
+        [Fact]
+        public void StartGoesOnWhenTheUpdateHostCannotBeReached()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "Altatia.exe") { WorkingDirectory = Utils.getBasePath(), UseShellExecute = false };
+            start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:1";
+            using (Process program = Process.Start(start))
+            {
+                Assert.False(program.WaitForExit(5000));
+                program.Kill();
             }
         }
     }
