@@ -13,7 +13,7 @@ namespace altatia.service
     {
         private DBHelper db = new DBHelper();
         private const string oneQuarter = "01,02,03,";
-        private const string towQuarter = "04,05,06,";
+        private const string twoQuarter = "04,05,06,";
         private const string threeQuarter = "07,08,09,";
         private const string fourQuarter = "10,11,12,";
         private const string firstHalfYear = "01,02,03,04,05,06,";
@@ -24,15 +24,15 @@ namespace altatia.service
             string[] strArr = months.Split(new Char[] { ',' });
             List<int> monthList = new List<int>();
             String yearTxt = null;
-            String tepYear = null;
+            String tempYear = null;
             foreach (var item in strArr)
             {
-                tepYear = item.Substring(0, 4);
-                if (yearTxt != null && !yearTxt.Equals(tepYear))
+                tempYear = item.Substring(0, 4);
+                if (yearTxt != null && !yearTxt.Equals(tempYear))
                 {
                     return months;
                 }
-                yearTxt = tepYear;
+                yearTxt = tempYear;
                 monthList.Add(int.Parse(item.Substring(4, 2)));
             }
             monthList.Sort();
@@ -46,12 +46,12 @@ namespace altatia.service
 
             switch (desc.ToString())
             {
-                case oneQuarter: return yearTxt + "第一季度"; break;
-                case towQuarter: return yearTxt + "第二季度"; break;
-                case threeQuarter: return yearTxt + "第三季度"; break;
-                case fourQuarter: return yearTxt + "第四季度"; break;
-                case firstHalfYear: return yearTxt + "上半年"; break;
-                case secondHalf: return yearTxt + "下半年"; break;
+                case oneQuarter: return yearTxt + "第一季度";
+                case twoQuarter: return yearTxt + "第二季度";
+                case threeQuarter: return yearTxt + "第三季度";
+                case fourQuarter: return yearTxt + "第四季度";
+                case firstHalfYear: return yearTxt + "上半年";
+                case secondHalf: return yearTxt + "下半年";
             }
             return months;
         }
@@ -149,8 +149,7 @@ namespace altatia.service
         private ChargeRecord initRowData(DataRow row)
         {
             int chargeItemId = int.Parse(row["charge_item_id"].ToString());
-            ChargeRecord temp = null;
-            temp = new ChargeRecord();
+            ChargeRecord temp = new ChargeRecord();
             temp.Charge_item_id = chargeItemId;
             temp.Charge_record_id = int.Parse(row["charge_record_id"].ToString());
             temp.Charge_item_name = row["charge_item_name"].ToString();
