@@ -79,8 +79,6 @@ namespace altatia.form
             base.Dispose(disposing);
         }
 
-        private ConfigService config = new ConfigService();//配置service
-
         public PayCharge()
         {
             this.InitializeComponent();
@@ -89,17 +87,17 @@ namespace altatia.form
         /// <summary>
         /// 加载数据
         /// </summary>
-        /// <param name="unidId"></param>
+        /// <param name="unitId"></param>
         /// <param name="months"></param>
         /// <param name="cusName"></param>
         /// <param name="unitInfo"></param>
         /// <param name="isView">如果为true则查看收费，不能进行任何操作，false则需要操作</param>
         /// <param name="mainForm">主窗体</param>
-        public void loadData(int unidId,string months,String cusName, String unitInfo,bool isView,MainForm mainForm)
+        public void loadData(int unitId,string months,String cusName, String unitInfo,bool isView,MainForm mainForm)
         {
             // The browser stays hidden. It exists only to load and print the receipt template.
             this.w_print.Hide();
-            this.unitId = unidId;
+            this.unitId = unitId;
             this.months = months;
             this.icusName = cusName;
             this.iunitInfo = unitInfo;
@@ -108,7 +106,7 @@ namespace altatia.form
             this.t_unitInfo.Text = unitInfo;
             this.t_monthDesc.Text = this.service.getChargeMonthDesc(months);
             this.monthsDesc =  this.t_monthDesc.Text;
-            Dictionary<string, object> info = this.service.getChargeInfo(months, unidId);
+            Dictionary<string, object> info = this.service.getChargeInfo(months, unitId);
             // getChargeInfo returns a dictionary. The keys read here are "recordList",
             // "recordIds", "pay_type" and "remark".
             this.recordList = (List<ChargeRecord>)info["recordList"];
@@ -282,7 +280,7 @@ namespace altatia.form
                     return;
                 }
             }
-            catch (Exception ex) {
+            catch (Exception) {
                 this.d_changerecord_grid.CancelEdit();
                 e.Cancel = true;
                 MessageBox.Show("输入错误!请检查输入参数","提示"); 
@@ -308,11 +306,11 @@ namespace altatia.form
                     this.printing = false;
                     object[] param = new object[1];
                     Dictionary<String, Object> data = new Dictionary<String, Object>();
-                    data.Add("chargeTitle", this.config.get("charge_title"));
+                    data.Add("chargeTitle", this.configService.get("charge_title"));
                     data.Add("unitInfo", this.iunitInfo);
                     data.Add("monthsDesc", this.monthsDesc);
                     data.Add("recordList", this.recordList);
-                    data.Add("remark", this.config.get("remark"));
+                    data.Add("remark", this.configService.get("remark"));
                     // The page's initContent function receives one argument: all receipt data as a
                     // single JSON string.
                     param[0] = JsonConvert.SerializeObject(data);
