@@ -46,7 +46,6 @@ namespace altatia.service
         public bool checkNewVersion()
         {
             web.DownloadFile("https://update.example/version.json", APP_DATA_PATH + "version.json");
-            var str = Utils.ReadTXT(APP_DATA_PATH + "version.json");
             var serverVersion = int.Parse(Utils.ReadTXT(APP_DATA_PATH + "version.json"));
             var currentVersion_str = config.get("currentVersion");
             var currentVersion = currentVersion_str == null ? 0 : int.Parse(currentVersion_str);
