@@ -34,8 +34,6 @@ namespace altatia.form
         private System.Windows.Forms.TextBox t_unitName;
         //周期
         private System.Windows.Forms.Label label3;
-        //房间信息列
-        private System.Windows.Forms.DataGridViewTextBoxColumn 房间信息;
         //账单列表
         private System.Windows.Forms.DataGridView d_chargeList;
         //显示页码
@@ -63,7 +61,7 @@ namespace altatia.form
         private System.Windows.Forms.DataGridViewTextBoxColumn cus_name;
         private System.Windows.Forms.DataGridViewTextBoxColumn c_state;
         private System.Windows.Forms.DataGridViewTextBoxColumn c_month;
-        private System.Windows.Forms.DataGridViewTextBoxColumn chage_list_id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn charge_list_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn unit_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn unit_info;
         private System.Windows.Forms.ToolStripMenuItem 设置自动同步时间区间ToolStripMenuItem;
@@ -120,7 +118,7 @@ namespace altatia.form
             this.d_chargeList = new System.Windows.Forms.DataGridView();
             this.unit_info = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.unit_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.chage_list_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.charge_list_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.c_month = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.c_state = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cus_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -356,7 +354,7 @@ namespace altatia.form
             this.d_chargeList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.unit_info,
             this.unit_id,
-            this.chage_list_id,
+            this.charge_list_id,
             this.c_month,
             this.c_state,
             this.cus_name,
@@ -387,13 +385,13 @@ namespace altatia.form
             this.unit_id.ReadOnly = true;
             this.unit_id.Visible = false;
             // 
-            // chage_list_id
+            // charge_list_id
             // 
-            this.chage_list_id.DataPropertyName = "charge_list_id";
-            this.chage_list_id.HeaderText = "chage_list_id";
-            this.chage_list_id.Name = "chage_list_id";
-            this.chage_list_id.ReadOnly = true;
-            this.chage_list_id.Visible = false;
+            this.charge_list_id.DataPropertyName = "charge_list_id";
+            this.charge_list_id.HeaderText = "charge_list_id";
+            this.charge_list_id.Name = "charge_list_id";
+            this.charge_list_id.ReadOnly = true;
+            this.charge_list_id.Visible = false;
             // 
             // c_month
             // 

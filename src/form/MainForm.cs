@@ -36,10 +36,10 @@ namespace altatia.form
             search();
             // The version check and download run off the UI thread, so loading the form does not
             // wait on the network.
-            Thread thread = new Thread(aotuUpdate);
+            Thread thread = new Thread(autoUpdate);
             thread.Start();
         }
-        private void aotuUpdate()
+        private void autoUpdate()
         {
             try
             {
